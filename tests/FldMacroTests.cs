@@ -45,27 +45,30 @@ namespace FldMacroCS.Tests
                 FldMacro form = Ui.Start();
                 MethodInfo readCfg = typeof(FldMacro).GetMethod("ReadCfg", BindingFlags.NonPublic | BindingFlags.Instance);
                 string caption = null;
-                Func<string, int> read = head => {
+                Func<string, bool, int> read = (head, whole) => {
                     using (BinaryWriter writer = new BinaryWriter(File.Create(Ui.CfgPath)))
                     {
                         writer.Write(head);
-                        writer.Write(120);
-                        writer.Write(90);
-                        writer.Write(Ui.StdFolder);
+                        if (whole)
+                        {
+                            writer.Write(120);
+                            writer.Write(90);
+                            writer.Write(Ui.StdFolder);
+                        }
                     }
                     caption = null;
                     Ui.Answer(Ui.Caption(c => caption = c));
                     return (int)readCfg.Invoke(form, new object[] { Ui.CfgPath });
                 };
                 // A foreign header: the broken message, and the defaults stay.
-                Assert.Equal(-2, read("001 OtherTool"));
+                Assert.Equal(-2, read("001 OtherTool", true));
                 Assert.Equal("環境ファイル読み込みエラー", caption);
                 Assert.Equal(-1, Ui.Get<kmiCFG>(form, "m_Cfgs").left);
-                // A header too short for its version: an access error.
-                Assert.Equal(-1, read("01"));
+                // A file that ends after its header: an access error.
+                Assert.Equal(-1, read("001 FldMacroCS", false));
                 Assert.Equal("環境ファイル読み込みエラー", caption);
                 // A valid header other than this version's: read, with the version-up notice.
-                Assert.Equal(0, read("002 FldMacroCS"));
+                Assert.Equal(0, read("002 FldMacroCS", true));
                 Assert.Equal("バージョンアップ お知らせメッセージ", caption);
                 Assert.Equal(120, Ui.Get<kmiCFG>(form, "m_Cfgs").left);
                 form.Close();
