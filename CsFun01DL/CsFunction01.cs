@@ -39,7 +39,7 @@ namespace CsFun01DL
         public void DllStartSetup()
         {
             string defFolder = GetPartFromMacroPath(PT_FOLDERPATH, FolderMacroPathName);
-            if ((defFolder.Length == 0) || !Directory.Exists(defFolder))
+            if (!Directory.Exists(defFolder))
             {
                 //標準はマイドキュメントの「FolderMacros」、無ければ作る
                 defFolder = GetMyDocumentsPath() + @"\" + m_StdFolderName;
