@@ -16,6 +16,8 @@ namespace CsFun01DL
         //標準の定義ファイル
         const string m_StdFolderName = "FolderMacros";
         const string m_MacroDefName = "FolderMacros.Xml";
+        //定義ファイル(XML)の読み書き
+        static readonly XmlSerializer m_MacroXml = new XmlSerializer(typeof(List<usrFldMacro>));
 
         //このライブラリのファイル名
         public string DLLFileName { get { return "CsFun01DL.dll"; } }
@@ -52,8 +54,7 @@ namespace CsFun01DL
                 try {
                     using (StreamReader reader = new StreamReader(FolderMacroPathName))
                     {
-                        XmlSerializer xs = new XmlSerializer(typeof(List<usrFldMacro>));
-                        FolderMacros = (List<usrFldMacro>)xs.Deserialize(reader);
+                        FolderMacros = (List<usrFldMacro>)m_MacroXml.Deserialize(reader);
                     }
                 } catch (Exception) {
                     string msg1 =
@@ -75,8 +76,7 @@ namespace CsFun01DL
             try {
                 using (StreamWriter writer = new StreamWriter(FolderMacroPathName))
                 {
-                    XmlSerializer xs = new XmlSerializer(typeof(List<usrFldMacro>));
-                    xs.Serialize(writer, FolderMacros);
+                    m_MacroXml.Serialize(writer, FolderMacros);
                 }
             } catch (Exception) {
                 string msg1 =
@@ -140,19 +140,18 @@ namespace CsFun01DL
         //先頭のマクロ名をフォルダに置き換える(組み込みマクロ、ユーザマクロの順)
         private string ExpandMacro(string PathName)
         {
-            string pathName = PathName ?? "";
-            if (pathName.StartsWith(m_MyDocumentMacro))
+            if (PathName.StartsWith(m_MyDocumentMacro))
             {
-                return GetMyDocumentsPath() + pathName.Substring(m_MyDocumentMacro.Length);
+                return GetMyDocumentsPath() + PathName.Substring(m_MyDocumentMacro.Length);
             }
             foreach (usrFldMacro macro in FolderMacros)
             {
-                if ((macro.MacroName.Length > 0) && pathName.StartsWith(macro.MacroName))
+                if ((macro.MacroName.Length > 0) && PathName.StartsWith(macro.MacroName))
                 {
-                    return macro.FolderName + pathName.Substring(macro.MacroName.Length);
+                    return macro.FolderName + PathName.Substring(macro.MacroName.Length);
                 }
             }
-            return pathName;
+            return PathName;
         }
 
         private string GetMyDocumentsPath()

@@ -64,8 +64,8 @@ namespace CsFun01DL
             }
             FolderMacros = macros;
             RetStatus = 0;
+            //モーダル表示はDialogResultの設定で閉じる
             this.DialogResult = DialogResult.OK;
-            this.Close();
         }
     }
 }
