@@ -548,7 +548,10 @@ namespace FldMacroCS
                 SaveInfo.Folder = "::MyDocumentFolder:";
                 SaveInfo.Filter = "テキスト(*.txt)|*.txt|全て(*.*)|*.*";
                 SaveInfo.Ext = "txt";
-                TextFileSave(this.saveFileDialog1, SaveInfo);
+                if (TextFileSave(this.saveFileDialog1, SaveInfo) != 0) {
+                    string msg2 = string.Format("◇ファイルの保存に失敗しました。\r\n　{0}\r\n", this.saveFileDialog1.FileName);
+                    MessageBox.Show(msg2, "ファイル保存エラー", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
                 return;
             }
             string msg1 = "フォルダマクロは指定されていません。";

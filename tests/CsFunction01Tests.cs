@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -55,7 +56,7 @@ namespace FldMacroCS.Tests
         }
 
         [Fact]
-        public void TableExport_OpensInMyDocuments_WritesShiftJisTable_NoMacrosMessage()
+        public void TableExport_OpensInMyDocuments_WritesShiftJisTable_ReportsFailedWrite_NoMacrosMessage()
         {
             Ui.Run(() => {
                 FldMacro form = Ui.Start();
@@ -67,17 +68,26 @@ namespace FldMacroCS.Tests
                 Ui.Get<CsFunction01>(form, "m_CsFun01").FolderMacros.Add(Macro(":WorkFolder:", "/tmp/作業"));
                 string table = Ui.Home + "/table.txt";
                 string initial = null;
-                Ui.Answer(dlg => {
+                Action<Form> save = dlg => {
                     initial = Ui.Get<SaveFileDialog>(form, "saveFileDialog1").InitialDirectory;
                     foreach (Control c in Ui.Controls(dlg)) {
                         if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) { c.Text = table; }
                     }
                     Ui.Press("Save")(dlg);
-                });
+                };
+                Ui.Answer(save);
                 Ui.Click(form, "meFldMacroTableOut");
                 Assert.Equal(Ui.Home, initial);
                 Assert.Equal(Encoding.GetEncoding("shift-jis").GetBytes("[マクロ名]\t[フォルダパス名]\r\n:WorkFolder:\t/tmp/作業\r\n"),
                              File.ReadAllBytes(table));
+
+                // A table file that cannot be written is reported, not taken as saved.
+                caption = null;
+                using (new FileStream(table, FileMode.Open, FileAccess.Read, FileShare.None)) {
+                    Ui.Answer(save, Ui.Press("OK"), Ui.Caption(c => caption = c));
+                    Ui.Click(form, "meFldMacroTableOut");
+                }
+                Assert.Equal("ファイル保存エラー", caption);
                 form.Close();
             });
         }
