@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using System.Collections.Generic;      //[Add:xx01]
+using System.Collections.Generic;
 using System.IO;                       //ファイル・ディレクトリ使用
 using System.Media;                    //効果音の再生
 using System.Diagnostics;              //ネットワーク(Web)ページ使用
@@ -8,7 +8,7 @@ using System.Reflection;               //DLLバージョン情報の取得
 
 using Microsoft.VisualBasic.FileIO;    //SpecialDirectories使用時
 
-using CsFun01DL;                       //[Change:yy10]
+using CsFun01DL;
 
 namespace FldMacroCS
 {
@@ -28,7 +28,7 @@ namespace FldMacroCS
         //環境ファイル(Cfg)記述
         string m_CfgFileName = "FldMacroCS.cfg";
 
-        //C#アセンブリ・バージョン番号の記述[Add:xx01]
+        //C#アセンブリ・バージョン番号の記述
         int[] m_VersionNum = new int[4];
 
         //DLL_ディレクトリ操作ライブラリ_CsFun01のLibVersion()を使用
@@ -53,7 +53,7 @@ namespace FldMacroCS
         public FldMacro()
         {
             InitializeComponent();
-            //C#アセンブリ・バージョン番号の記述[Add:xx01]
+            //C#アセンブリ・バージョン番号の記述
             Assembly myAssembly = Assembly.GetExecutingAssembly();
             AssemblyName myAssemblyName = myAssembly.GetName();
             m_VersionNum[0] = myAssemblyName.Version.Major;
@@ -115,7 +115,7 @@ namespace FldMacroCS
             else {
                 m_CsFun01.FolderMacroPathName = "";
             }
-            //========  CsFun01DL起動前の共通設定 //[Change:xx01]
+            //========  CsFun01DL起動前の共通設定
             m_CsFun01.AppStartupFolder = Application.StartupPath;
             // This must run after FolderMacroPathName and AppStartupFolder are set, because the
             // setup works from those values.
@@ -471,7 +471,7 @@ namespace FldMacroCS
             // The dialog is placed at a fixed offset from the form's top-left corner.
             myDlg.LeftDlg = this.Left + 6;
             myDlg.TopDlg = this.Top + 36;
-            //C#アセンブリ・バージョン番号の記述[Add:xx01]
+            //C#アセンブリ・バージョン番号の記述
             myDlg.CsFun01DLVersion = String.Format("{0:d}.{1:d2}.{2:d}  {3:d}",
                                                     m_CsFun01Num[0], m_CsFun01Num[1], m_CsFun01Num[2], m_CsFun01Num[3]);
             myDlg.ShowDialog();
@@ -509,7 +509,7 @@ namespace FldMacroCS
                 // A trailing backslash is trimmed to avoid doubling, e.g. "D:\Work\" gives
                 // "D:\Work\FolderMacros.Xml".
                 m_CsFun01.FolderMacroPathName = txStdFolder.Text.TrimEnd('\\') + @"\" + m_MacroDefName;
-                //========  CsFun01DL起動前の共通設定 //[Change:xx01]
+                //========  CsFun01DL起動前の共通設定
                 m_CsFun01.DllStartSetup();
                 string defFolder = m_CsFun01.GetPartFromMacroPath(m_CsFun01.PT_FOLDERPATH, m_CsFun01.FolderMacroPathName);
                 if (Directory.Exists(defFolder))
