@@ -54,8 +54,7 @@ namespace FldMacroCS
         {
             InitializeComponent();
             //C#アセンブリ・バージョン番号の記述
-            Assembly myAssembly = Assembly.GetExecutingAssembly();
-            AssemblyName myAssemblyName = myAssembly.GetName();
+            AssemblyName myAssemblyName = Assembly.GetExecutingAssembly().GetName();
             m_VersionNum[0] = myAssemblyName.Version.Major;
             m_VersionNum[1] = myAssemblyName.Version.Minor;
             m_VersionNum[2] = myAssemblyName.Version.Build;
@@ -141,8 +140,7 @@ namespace FldMacroCS
         private string GetStdMacroFolderPath()
         {
             //標準はマイドキュメントの「FolderMacros」
-            string pathName = SpecialDirectories.MyDocuments + @"\FolderMacros";
-            return pathName;
+            return SpecialDirectories.MyDocuments + @"\FolderMacros";
         }
         //------------------------------------------------------------------------
         //  任意フォルダパスに指定のフォルダパスを作る
@@ -386,8 +384,7 @@ namespace FldMacroCS
 
         private void meOpenInsFolder_Click(object sender, EventArgs e)
         {
-            string inStalFolder = System.Windows.Forms.Application.StartupPath;
-            this.RunProgTool(inStalFolder, "", 0);
+            this.RunProgTool(Application.StartupPath, "", 0);
         }
         //プログラムの実行
         //戻り値 : -1/-2(エラー)
@@ -481,9 +478,8 @@ namespace FldMacroCS
         //
         private void meEditUserMacro_Click(object sender, EventArgs e)
         {
-            string details = m_CsFun01.FolderMacroPathName;
             string msg = string.Format("以下の定義ファイルに対してフォルダマクロの追加編集を行います。\r\n" +
-                                        "... {0}\r\nよろしいですか?", details);
+                                        "... {0}\r\nよろしいですか?", m_CsFun01.FolderMacroPathName);
             DialogResult ret = System.Windows.Forms.MessageBox.Show(msg, "フォルダマクロの追加編集",
                                                                      MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
             if (ret == System.Windows.Forms.DialogResult.OK)
@@ -589,7 +585,6 @@ namespace FldMacroCS
 
             if (ret == System.Windows.Forms.DialogResult.OK)
             {
-                string str1 = Dlg.FileName;
                 try {
                     // -- 文字コードはshift-jis
                     System.Text.Encoding enc = System.Text.Encoding.GetEncoding("shift-jis");
@@ -597,7 +592,7 @@ namespace FldMacroCS
                     // Shift-JIS are replaced by the encoder's fallback.
                     byte[] bs = enc.GetBytes(SaveInfo.Buffer);
                     // -- byte配列をそのままファイルに書き込む
-                    System.IO.File.WriteAllBytes(str1, bs);
+                    System.IO.File.WriteAllBytes(Dlg.FileName, bs);
                 } catch {
                     // 1 means the write failed. Cancelling the dialog still returns 0.
                     retV = 1;
